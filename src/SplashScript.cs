@@ -1,0 +1,21 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.UI;
+
+public class SplashScript : MonoBehaviour {
+	public float WaitTime;
+    // Use this for initialization
+    void Start () 
+    {
+		// A value of -1 is SleepTimeout.NeverSleep, so the screen stays awake.
+		Screen .sleepTimeout = -1;
+        StartCoroutine(LoadLevel());
+    }
+
+    IEnumerator LoadLevel()
+    {
+        yield return new WaitForSeconds(WaitTime);
+		// Loads build index 1 after WaitTime seconds.
+		Application.LoadLevel(1);
+    }
+}
