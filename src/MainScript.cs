@@ -39,6 +39,7 @@ public class MainScript : MonoBehaviour
 			ObjectToFind [i] = ListOfObject [i].name;
 		}
 		StartCoroutine (ObjectAnimation(1));
+		StartCoroutine (ShowAds ());
 
 	}
 
