@@ -44,25 +44,14 @@ namespace DG.Tweening
 			Start (duration, k => target.position = Lerp (from, endValue, k));
 		}
 
-		public static void DOMoveX (this Transform target, float endValue, float duration)
-		{
-			var from = target.position.x;
-			Start (duration, k => {
-				var position = target.position;
-				position.x = k >= 1 ? endValue : from + (endValue - from) * k;
-				target.position = position;
-			});
-		}
+		static void Slide (float from, float endValue, float duration, Action<float> set) =>
+			Start (duration, k => set (k >= 1 ? endValue : from + (endValue - from) * k));
 
-		public static void DOMoveY (this Transform target, float endValue, float duration)
-		{
-			var from = target.position.y;
-			Start (duration, k => {
-				var position = target.position;
-				position.y = k >= 1 ? endValue : from + (endValue - from) * k;
-				target.position = position;
-			});
-		}
+		public static void DOMoveX (this Transform target, float endValue, float duration) =>
+			Slide (target.position.x, endValue, duration, x => target.position = new Vector3 (x, target.position.y, target.position.z));
+
+		public static void DOMoveY (this Transform target, float endValue, float duration) =>
+			Slide (target.position.y, endValue, duration, y => target.position = new Vector3 (target.position.x, y, target.position.z));
 
 		public static void DOScale (this Transform target, Vector3 endValue, float duration)
 		{
