@@ -45,7 +45,7 @@ public static class Program
 			Input.key = key;
 			Frames (1);
 		} else if (command == "show" && words.Length == 1) {
-			foreach (var o in Engine.objects.Where (o => o.GetComponent<Collider> () != null && Hit (o.transform.position) == o))
+			foreach (var o in Engine.objects.Where (o => o.GetComponent<Collider> () != null && Engine.HitAt (o.transform.position) == o))
 				Console.WriteLine (o.name + " at " + o.transform.position);
 		} else if (command == "show" && words.Length == 2)
 			Show (words [1]);
@@ -60,18 +60,20 @@ public static class Program
 			Engine.Frame ();
 	}
 
+	/// <summary>The object of that name: active ones first, then the one with a collider.</summary>
+	static GameObject Named (string name) =>
+		Engine.objects.Where (o => o.name == name)
+			.OrderBy (o => !o.activeInHierarchy).ThenBy (o => o.GetComponent<Collider> () == null).FirstOrDefault ();
+
 	/// <summary>The active object of that name, the one with a collider where names repeat.</summary>
 	static GameObject Target (string name)
 	{
-		var target = Engine.objects.Where (o => o.name == name && o.activeInHierarchy)
-			.OrderBy (o => o.GetComponent<Collider> () == null).FirstOrDefault ();
-		if (target == null)
-			Console.WriteLine ("nothing named " + name);
-		return target;
+		var target = Named (name);
+		if (target != null && target.activeInHierarchy)
+			return target;
+		Console.WriteLine ("nothing named " + name);
+		return null;
 	}
-
-	static GameObject Hit (Vector3 point) =>
-		Physics.Raycast (Camera.main.ScreenPointToRay (point), out var hit) ? hit.collider.gameObject : null;
 
 	static void Tap (Vector3? point)
 	{
@@ -104,19 +106,19 @@ public static class Program
 	/// <summary>One line: the object's state, then its colour, sprite and text where it has them.</summary>
 	static void Show (string name)
 	{
-		var o = Engine.objects.Where (g => g.name == name)
-			.OrderBy (g => !g.activeInHierarchy).ThenBy (g => g.GetComponent<Collider> () == null).FirstOrDefault ();
+		var o = Named (name);
 		if (o == null) {
 			Console.WriteLine ("nothing named " + name);
 			return;
 		}
 		var line = name + " active=" + o.activeInHierarchy + " position=" + o.transform.position + " scale=" + o.transform.localScale;
 		var sprite = o.GetComponent<SpriteRenderer> ();
+		var renderer = o.GetComponent<Renderer> ();
 		var text = o.GetComponent<TextMesh> ();
 		if (sprite != null)
 			line += " color=" + sprite.color + (sprite.sprite != null ? " sprite=" + sprite.sprite.name : "");
-		else if (o.GetComponent<Renderer> () != null)
-			line += " color=" + o.GetComponent<Renderer> ().material.color;
+		else if (renderer != null)
+			line += " color=" + renderer.material.color;
 		if (text != null)
 			line += " color=" + text.color + " text=\"" + text.text.Replace ("\n", "\\n") + "\"";
 		Console.WriteLine (line);

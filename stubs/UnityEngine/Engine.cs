@@ -107,17 +107,18 @@ namespace UnityEngine
 		static void Click ()
 		{
 			if (Input.mouseDown)
-				pressed = HitAtMouse ();
+				pressed = HitAt (Input.mousePosition);
 			if (Input.mouseUp) {
-				var released = HitAtMouse ();
+				var released = HitAt (Input.mousePosition);
 				if (released != null && released == pressed)
 					released.GetComponent<Button> ()?.onClick.Invoke ();
 				pressed = null;
 			}
 		}
 
-		static GameObject HitAtMouse () =>
-			Physics.Raycast (Camera.main.ScreenPointToRay (Input.mousePosition), out var hit) ? hit.collider.gameObject : null;
+		/// <summary>The object a tap on this screen point hits, if any.</summary>
+		internal static GameObject HitAt (Vector3 point) =>
+			Physics.Raycast (Camera.main.ScreenPointToRay (point), out var hit) ? hit.collider.gameObject : null;
 
 		/// <summary>Calls a script's message method, such as Start or Update, where it has one.</summary>
 		internal static void Send (MonoBehaviour behaviour, string message)
