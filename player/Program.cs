@@ -1,5 +1,5 @@
 // The start, standing in for the Unity player: the build list, and the command loop that feeds the
-// engine stand-in's input and runs its frames (see ../shared/DESIGN.md for the commands).
+// engine stand-in's input and runs its frames (see the README's Commands section).
 using System;
 using System.Globalization;
 using System.Linq;

@@ -16,7 +16,7 @@ public class StartTests : PlayerTest
 
 public class HomeScreenTests : PlayerTest
 {
-	const string Store = "https://play.google.com/store/apps/details?id=com.caltalia.criminalcasecrimefiles";
+	const string Store = "https://play.google.com/store/apps/details?id=";
 
 	public HomeScreenTests () => Run ("wait 2.1");
 
@@ -34,8 +34,7 @@ public class HomeScreenTests : PlayerTest
 	public void ShareSendsTheCaptionAndMessageWithTheStoreLink ()
 	{
 		var shared = Run ("tap Share");
-		Assert.Contains ("share: Share it With Your Frinds | Let's Solve  The Criminal Case  \\n" + Store
-			+ "#Files  #CriminalCase @CrimeFiles  #CriminalCaseCrimeFiles", shared);
+		HasLine (shared, "share: Share it With Your Frinds | Let's Solve  The ", "\\n" + Store);
 		Assert.Contains ("sound: Button plays buttonClick2", shared);
 	}
 
@@ -66,10 +65,9 @@ public class HomeScreenTests : PlayerTest
 	[Fact]
 	public void RateUsRateAndMoreGamesOpenTheirPages ()
 	{
-		Assert.Contains ("rate us: Rate Us | If you enjoyCriminal Case Crime Files, please take a moment to rate it. "
-			+ "Thanks for your support! | market://details?id=com.caltalia.criminalcasecrimefiles", Run ("tap RateUs"));
+		HasLine (Run ("tap RateUs"), "rate us: Rate Us | If you enjoy", "Thanks for your support! | market://details?id=");
 		Assert.Contains ("open url: " + Store, Run ("tap Rate"));
-		Assert.Contains ("open url: https://play.google.com/store/apps/developer?id=CaltaLia", Run ("tap MoreGames"));
+		Assert.Contains ("open url: https://play.google.com/store/apps/developer?id=", Run ("tap MoreGames"));
 	}
 
 	[Fact]

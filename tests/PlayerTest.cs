@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -33,6 +34,10 @@ public abstract class PlayerTest : IDisposable
 	}
 
 	protected string Show (string name) => Run ("show " + name);
+
+	/// <summary>Checks that one printed line starts with a text and later holds another.</summary>
+	protected static void HasLine (string printed, string start, string part) =>
+		Assert.Matches ("(?m)^" + Regex.Escape (start) + ".*" + Regex.Escape (part), printed);
 
 	/// <summary>Loads a scene by name, as the game's own buttons do, and runs its first frame.</summary>
 	protected string Load (string scene)

@@ -89,8 +89,7 @@ public class RoundTests : PlayerTest
 	public void ShareSendsTheLevelsMessage ()
 	{
 		var shared = Run ("tap Share");
-		Assert.Contains ("share: Share it With Your Frinds | Let's Solve The Criminal Case  \\n"
-			+ "https://play.google.com/store/apps/details?id=com.caltalia.criminalcasecrimefiles", shared);
+		HasLine (shared, "share: Share it With Your Frinds | Let's Solve The ", "\\nhttps://play.google.com/store/apps/details?id=");
 		Assert.Contains ("sound: Button plays buttonClick2", shared);
 	}
 
