@@ -38,9 +38,7 @@ namespace UnityEngine
 		/// <summary>A new run: no scene, no saved settings, time zero.</summary>
 		internal static void Reset (string[] scenes, Action<string> builder)
 		{
-			objects.Clear ();
-			routines.Clear ();
-			SceneEnd?.Invoke ();
+			Unload ();
 			PlayerPrefs.values.Clear ();
 			Input.EndFrame ();
 			Input.mousePosition = Vector3.zero;
@@ -50,7 +48,6 @@ namespace UnityEngine
 			buildScene = builder;
 			time = frame = 0;
 			pendingLevel = -1;
-			pressed = null;
 			quit = false;
 		}
 
@@ -88,14 +85,20 @@ namespace UnityEngine
 		{
 			foreach (var behaviour in Behaviours ().Where (b => b.enabled && b.gameObject.activeInHierarchy))
 				Send (behaviour, "OnDisable");
-			objects.Clear ();
-			routines.Clear ();
-			SceneEnd?.Invoke ();
-			pressed = null;
+			Unload ();
 			Application.loadedLevel = pendingLevel;
 			pendingLevel = -1;
 			Console.WriteLine ("scene: " + buildList [Application.loadedLevel]);
 			buildScene (buildList [Application.loadedLevel]);
+		}
+
+		/// <summary>The scene goes: its objects, coroutines, tweens and the press held on it.</summary>
+		static void Unload ()
+		{
+			objects.Clear ();
+			routines.Clear ();
+			SceneEnd?.Invoke ();
+			pressed = null;
 		}
 
 		static List<MonoBehaviour> Behaviours () => objects.SelectMany (o => o.components.OfType<MonoBehaviour> ()).ToList ();
