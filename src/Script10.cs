@@ -6,7 +6,7 @@ using UnityEngine;
 
 /// <summary>
 /// Level with no drag step: a right pick goes straight to the win animation, which shows the rate
-/// prompt and then leaves for the level screen.
+/// prompt and the level-complete screen and then leaves for the level screen.
 /// </summary>
 public class Script10 : MonoBehaviour {
     public GameObject MainButton;
@@ -130,10 +130,11 @@ public class Script10 : MonoBehaviour {
         }
 
         Debug.Log("Level Complited");
-        // The rate prompt, the level-complete screen and the scene load all happen in the same
-        // frame, so the loaded level screen replaces this scene right away.
+        // The rate prompt and the level-complete screen open together; the level screen loads
+        // 2 s later.
         RateUs();
         LevelCompliteUi.SetActive(true);
+        yield return new WaitForSeconds(2f);
         Application.LoadLevel("LevelScreen1");
 
 

@@ -48,6 +48,10 @@ public class CaseTests : PlayerTest
 		var won = Run ("tap Box1", "wait 1.8");
 		Assert.Contains ("Right", won);
 		Assert.Contains (boxEnd, Show (box));
+		if (level == 10) {
+			won += Run ("wait 0.1", "show LevelComplete");
+			Assert.Contains ("LevelComplete active=True", won);
+		}
 		won += Run ("wait 2.1");
 		Assert.Contains ("sound: Sfx plays jailSound", won);
 		Assert.Equal (ratesUs, won.Contains ("rate us: Rate Us"));
