@@ -7,8 +7,7 @@ public class SplashScript : MonoBehaviour {
     // Use this for initialization
     void Start () 
     {
-		// A value of -1 is SleepTimeout.NeverSleep, so the screen stays awake.
-		Screen .sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
         StartCoroutine(LoadLevel());
     }
 

@@ -42,7 +42,7 @@ namespace UnityEngine
 			PlayerPrefs.values.Clear ();
 			Input.EndFrame ();
 			Input.mousePosition = Vector3.zero;
-			Screen.sleepTimeout = -2;
+			Screen.sleepTimeout = SleepTimeout.SystemSetting;
 			Application.loadedLevel = 0;
 			buildList = scenes;
 			buildScene = builder;
@@ -216,8 +216,14 @@ namespace UnityEngine
 
 	public static class Screen
 	{
-		/// <summary>-1 never sleeps; a new run starts on -2, the system's setting.</summary>
+		/// <summary>A new run starts on the system's setting.</summary>
 		public static int sleepTimeout { get; set; }
+	}
+
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+		public const int SystemSetting = -2;
 	}
 
 	public static class Handheld
