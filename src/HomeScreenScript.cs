@@ -70,7 +70,7 @@ public class HomeScreenScript : MonoBehaviour
 		string message = "If you enjoyCriminal Case Crime Files, please take a moment to rate it. Thanks for your support!";
 		SoundManager.instanse.PlayButtonSound (SoundClips.instanse.buttonClick2);
 		print ("please Rate US");
-		var popup = AndroidRateUsPopUp.Create ("Rate Us", message, storeUrl);
+		AndroidRateUsPopUp.Create ("Rate Us", message, storeUrl);
 
 	}
 

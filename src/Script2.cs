@@ -147,6 +147,6 @@ public class Script2 : MonoBehaviour
         string message = "If you enjoyCriminal Case Crime Files, please take a moment to rate it. Thanks for your support!";
         SoundManager.instanse.PlayButtonSound(SoundClips.instanse.buttonClick2);
         Debug.Log("please Rate US");
-        AndroidRateUsPopUp androidRateUsPopUp = AndroidRateUsPopUp.Create("Rate Us", message, gameAndroidLink);
+        AndroidRateUsPopUp.Create("Rate Us", message, gameAndroidLink);
     }
 }

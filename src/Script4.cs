@@ -134,6 +134,6 @@ public class Script4 : MonoBehaviour {
 		string message = "If you enjoyCriminal Case Crime Files, please take a moment to rate it. Thanks for your support!";
 		SoundManager.instanse.PlayButtonSound(SoundClips.instanse.buttonClick2);
 		Debug.Log ("please Rate US");
-		AndroidRateUsPopUp pop = AndroidRateUsPopUp.Create("Rate Us", message, appPlayeUrl);
+		AndroidRateUsPopUp.Create("Rate Us", message, appPlayeUrl);
 	}
 }

@@ -128,7 +128,7 @@ public class Script6 : MonoBehaviour {
 		string message = "If you enjoyCriminal Case Crime Files, please take a moment to rate it. Thanks for your support!";
 		SoundManager.instanse.PlayButtonSound(SoundClips.instanse.buttonClick2);
 		Debug.Log ("please Rate US");
-		AndroidRateUsPopUp pop = AndroidRateUsPopUp.Create("Rate Us", message, appPlayeUrl);
+		AndroidRateUsPopUp.Create("Rate Us", message, appPlayeUrl);
 	}
 
 }

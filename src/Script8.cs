@@ -154,6 +154,6 @@ public class Script8 : MonoBehaviour
         string TextToDisplay = "If you enjoyCriminal Case Crime Files, please take a moment to rate it. Thanks for your support!";
         SoundManager.instanse.PlayButtonSound(SoundClips.instanse.buttonClick2);
         Debug.Log("please Rate US");
-        AndroidRateUsPopUp rateUs = AndroidRateUsPopUp.Create("Rate Us", TextToDisplay, AndroidLinkURL);
+        AndroidRateUsPopUp.Create("Rate Us", TextToDisplay, AndroidLinkURL);
     }
 }

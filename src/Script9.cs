@@ -153,6 +153,6 @@ public class Script9 : MonoBehaviour
         string TextToDisplay = "If you enjoy Criminal Investigation Agent, please take a moment to rate it. Thanks for your support!";
         SoundManager.instanse.PlayButtonSound(SoundClips.instanse.buttonClick2);
         Debug.Log("please Rate US");
-        AndroidRateUsPopUp rateUs = AndroidRateUsPopUp.Create("Rate Us", TextToDisplay, AndroidLinkURL);
+        AndroidRateUsPopUp.Create("Rate Us", TextToDisplay, AndroidLinkURL);
     }
 }
