@@ -36,13 +36,13 @@ public class LevelScreenScript1 : MonoBehaviour
 		// Cards are 8 units apart; for LastLevel 3 the row sits at x = -24.
 		LevelParent.position = new Vector3 (LastLevel * -8, 0, 0);
 		if (currntLevel == 0) {
-			PrvButton1.GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0.5f);
+			PrvButton1.GetComponent<SpriteRenderer> ().color = lessAlphaColor;
 			PrvButton1.GetComponent<Collider> ().enabled = false;
 			print ("next dissable");
 		}
 
 		if (currntLevel == Levels.Length - 1) {
-			NextButton1.GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0.5f);
+			NextButton1.GetComponent<SpriteRenderer> ().color = lessAlphaColor;
 			NextButton1.GetComponent<Collider> ().enabled = false;
 			print ("next dissable");
 		} 
@@ -90,17 +90,17 @@ public class LevelScreenScript1 : MonoBehaviour
 			// Checked before the increment, so Next greys out when this move lands on the last
 			// card.
 			if (currntLevel == Levels.Length - 2) {
-				NextButton1.GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0.5f);
+				NextButton1.GetComponent<SpriteRenderer> ().color = lessAlphaColor;
 				NextButton1.GetComponent<Collider> ().enabled = false;
 				print ("next dissable");
 			} else {
 			
 			
-				NextButton1.GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 1);
+				NextButton1.GetComponent<SpriteRenderer> ().color = OrignalColor;
 				NextButton1.GetComponent<Collider> ().enabled = true;
 
 			}
-			PrvButton1.GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 1);
+			PrvButton1.GetComponent<SpriteRenderer> ().color = OrignalColor;
 			PrvButton1.GetComponent<Collider> ().enabled = true;
 
 
@@ -121,15 +121,15 @@ public class LevelScreenScript1 : MonoBehaviour
 		} else if (index == 2) {
 			// Checked before the decrement, so Previous greys out when this move lands on card 0.
 			if (currntLevel == 1) {
-				PrvButton1.GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0.5f);
+				PrvButton1.GetComponent<SpriteRenderer> ().color = lessAlphaColor;
 				PrvButton1.GetComponent<Collider> ().enabled = false;
 				print ("next dissable");
 			} else {
-				PrvButton1.GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 1);
+				PrvButton1.GetComponent<SpriteRenderer> ().color = OrignalColor;
 				PrvButton1.GetComponent<Collider> ().enabled = true;
 
 			}
-			NextButton1.GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 1);
+			NextButton1.GetComponent<SpriteRenderer> ().color = OrignalColor;
 			NextButton1.GetComponent<Collider> ().enabled = true;
 
 
