@@ -8,7 +8,7 @@ public class StartTests : PlayerTest
 	public void TheSplashShowsForTwoSecondsThenTheHomeMenuAndTheScreenNeverSleeps ()
 	{
 		Assert.StartsWith ("scene: Splash", Printed);
-		Assert.Equal (SleepTimeout.NeverSleep, Screen.sleepTimeout);
+		Assert.Equal (-1, Screen.sleepTimeout);
 		Assert.DoesNotContain ("scene", Run ("wait 1.98"));
 		Assert.Contains ("scene: HomeScreen", Run ("wait 0.06"));
 	}
